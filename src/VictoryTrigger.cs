@@ -36,9 +36,6 @@ public class VictoryTrigger : MonoBehaviour {
 	{
 		// Make a background box
 		if (backToOverWorld) {
-			var coinsWidth = 250;
-			var coinsHeight = 50;
-			
 			var style = GUI.skin.GetStyle("Label");   
 			style.fontSize = 20;
 			style.alignment = TextAnchor.UpperCenter;

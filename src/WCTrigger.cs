@@ -35,9 +35,6 @@ public class WCTrigger : MonoBehaviour {
 	{
 		// Make a background box
 		if (textShow) {
-			var coinsWidth = 250;
-			var coinsHeight = 50;
-			
 			var style = GUI.skin.GetStyle("Label");   
 			style.fontSize = 20;
 			style.alignment = TextAnchor.UpperCenter;
